@@ -35,7 +35,7 @@ namespace ArmorVacuumResistance
                     // Normal quality gives zero, so it adds no breakdown line.
                     if (qualityBonus != 0f)
                     {
-                        return "物品品质加成: +" + qualityBonus.ToStringPercent();
+                        return "物品品质加成: " + (qualityBonus > 0f ? "+" : "") + qualityBonus.ToStringPercent();
                     }
                 }
             }
